@@ -151,7 +151,7 @@ namespace Sto_Order_Sent
                 rlEditProduct.DataSource = null;
             }
 
-            SqlDataAdapter adtp = new SqlDataAdapter("select product_group_id,product_id,product_barcode,product_name,product_group_name,unit_id,unit_name,factor from view_product_unit where flag=N'1' and sell=1 and warehouse_id=@wh_id", base.Conn);
+            SqlDataAdapter adtp = new SqlDataAdapter("select product_group_id,product_id,product_barcode,product_name,product_group_name,unit_id,unit_name,factor,full_id,quantity from view_product_unit where flag=N'1' and sell=1 and warehouse_id=@wh_id;select * from view_product_unit where flag=N'1' and sell=1 and warehouse_id=@wh_id", base.Conn);
 
             adtp.SelectCommand.Parameters.Add("@wh_id", SqlDbType.Int).Value = to_warehouse_id;
 

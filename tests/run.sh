@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Builds everything and runs the tests under Mono and Xvfb (the fixture starts PostgreSQL and the SQL Server stand-in).
+set -eo pipefail
+cd "$(dirname "$0")/.."
+dotnet build Sto_Order_Sent.slnx -nologo -v q
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Debug/net48/Sto_Order_Sent.Tests.dll -noshadow -parallel none | tee /tmp/sto-tests.log
