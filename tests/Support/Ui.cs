@@ -42,13 +42,23 @@ namespace Sto_Order_Sent.Tests {
             int next = 0;
             DateTime last = DateTime.Now;
             string stuck = null;
+            bool acting = false;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) => {
+                if (acting) return;
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !(f is FLoadingForm));
                 if (next < steps.Length && top != null && steps[next].When(top)) {
                     last = DateTime.Now;
-                    steps[next++].Act(top);
+                    Step step = steps[next++];
+                    // Acts after this tick returns: Mono fires no tick while one runs, and acting may open a modal window.
+                    acting = true;
+                    top.BeginInvoke(new Action(() => { acting = false; step.Act(top); }));
                     return;
+                }
+                if ((DateTime.Now - last).TotalSeconds > 90) {
+                    // A window the driver cannot reach (not among the open forms) would hang the whole run.
+                    Console.WriteLine("Ui.Run stuck: " + stuck);
+                    Environment.Exit(3);
                 }
                 if ((DateTime.Now - last).TotalSeconds > 30 && top != null) {
                     stuck = stuck ?? (next < steps.Length ? steps[next].Name : "end") + " never came; on top: " + top.GetType().Name + " " + string.Join(" | ", Messages);

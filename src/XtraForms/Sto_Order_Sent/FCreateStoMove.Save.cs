@@ -13,29 +13,6 @@ namespace Sto_Order_Sent
             SetProcessMsg("Saving Data");
 
             DataTable lines = ds.Tables[this._tbl_order_products];
-            if (lines.Rows.Count == 0)
-            {
-                SetOrShowErrMsg("Không có dòng nào để chuyển kho!");
-                return;
-            }
-            if (bteToWH._choosed_id == -1)
-            {
-                SetOrShowErrMsg("Chọn kho nhập!");
-                return;
-            }
-            if (PluginInterface.FormPlugin.NULL.Contains(deDate.EditValue))
-            {
-                SetOrShowErrMsg("Chọn ngày chuyển kho!");
-                return;
-            }
-            foreach (DataRow dr in lines.Rows)
-            {
-                if (ds.Tables[this._tbl_product].Select("[product_id]=" + dr["product_group_id"].ToString()).Length == 0)
-                {
-                    SetOrShowErrMsg(dr["product_name"].ToString() + " : không tìm thấy mặt hàng!");
-                    return;
-                }
-            }
 
             SqlTransaction tran = conn_Orion.BeginTransaction();
             SqlCommand cmd = new SqlCommand("Sto_Order_Sent_sto_move_save", conn_Orion, tran);
