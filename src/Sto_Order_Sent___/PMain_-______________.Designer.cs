@@ -765,7 +765,7 @@ namespace Sto_Order_Sent
             this.bandedGridColumn31.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.bandedGridColumn31.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.bandedGridColumn31.Caption = StringDecoder.bz(-512144943);
-            this.bandedGridColumn31.FieldName = "name";
+            this.bandedGridColumn31.FieldName = "product_name";
             this.bandedGridColumn31.Name = "bandedGridColumn31";
             this.bandedGridColumn31.Visible = true;
             this.bandedGridColumn31.Width = 150;

@@ -104,6 +104,7 @@ namespace DevExpress.XtraBars {
             Link.Enabled = Enabled;
             Link.Visible = Visibility != BarItemVisibility.Never;
             Link.Size = new Size(label.PreferredWidth + editWidth, 22);
+            panel.MinimumSize = Link.Size; // Mono's ToolStrip lays a hosted control out at its minimum size
         }
     }
 

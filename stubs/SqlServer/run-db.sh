@@ -19,7 +19,7 @@ up)
     psql -q -d "$DB" -c "alter database \"$DB\" set search_path = dbo, public"
     dotnet build "$HERE/SqlServer.csproj" -nologo -v q -o "$HERE/bin/run" >/dev/null
     [ -f "$PIDFILE" ] && kill "$(cat "$PIDFILE")" 2>/dev/null && sleep 0.5
-    nohup dotnet "$HERE/bin/run/SqlServer.dll" --port "$PORT" >"/tmp/sqlserver-stand-in-$PORT.log" 2>&1 &
+    nohup dotnet "$HERE/bin/run/SqlServer.dll" --port "$PORT" >"/tmp/sqlserver-stand-in-$PORT.log" 2>&1 3>&- &  # keeps no descriptor (e.g. a lock) of its caller
     echo $! >"$PIDFILE"
     for i in $(seq 100); do (echo >"/dev/tcp/127.0.0.1/$PORT") 2>/dev/null && exit 0; sleep 0.2; done
     cat "/tmp/sqlserver-stand-in-$PORT.log"; exit 1 ;;
