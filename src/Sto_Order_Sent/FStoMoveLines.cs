@@ -60,27 +60,6 @@ namespace Sto_Order_Sent {
 
         private void btnSave_Click(object sender, EventArgs e) {
             gridView1.CloseEditor();
-            if (lines == null || lines.Rows.Count == 0) {
-                SetOrShowErrMsg("没有可移动的行！");
-                return;
-            }
-            if (to_warehouse_id == -1) {
-                SetOrShowErrMsg("未选择入库仓库！");
-                return;
-            }
-            decimal total = 0;
-            foreach (DataRow dr in lines.Rows) {
-                decimal qty = NULL.Contains(dr["_move_qty"]) ? 0 : Convert.ToDecimal(dr["_move_qty"]);
-                if (qty < 0 || qty > Convert.ToDecimal(dr["order_quantity"])) {
-                    SetOrShowErrMsg(dr["product_name"].ToString() + " : 移动数量必须在 0 与剩余数量之间！");
-                    return;
-                }
-                total += qty;
-            }
-            if (total == 0) {
-                SetOrShowErrMsg("请输入移动数量！");
-                return;
-            }
             ShowLoading(saveProc, saveIfSucceed);
         }
 
