@@ -4,6 +4,10 @@
 set -e
 cd "$(dirname "$0")/../../.."
 dotnet build stubs/PluginInterface/Shell/Shell.csproj -nologo -v q >/dev/null
-(echo >/dev/tcp/127.0.0.1/14330) 2>/dev/null || bash stubs/SqlServer/run-db.sh up sto 14330
-cd stubs/PluginInterface/Shell/bin/Debug/net48
-exec mono Shell.exe "$@"
+started=false
+if ! (echo >/dev/tcp/127.0.0.1/14330) 2>/dev/null; then
+    bash stubs/SqlServer/run-db.sh up sto 14330
+    started=true
+fi
+(cd stubs/PluginInterface/Shell/bin/Debug/net48 && mono Shell.exe "$@") || true
+if $started; then bash stubs/SqlServer/run-db.sh down 14330; fi
