@@ -32,7 +32,7 @@ create table sto_order (
     create_at           timestamp not null default localtimestamp(3),
     doc_date            timestamp,
     order_amt           numeric,
-    to_warehouse_id     int,
+    to_warehouse_id     int not null,
     invoice_no          varchar(50),
     is_invoiced         boolean not null default false,
     partner_name        varchar(200),

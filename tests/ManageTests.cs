@@ -132,6 +132,8 @@ namespace Sto_Order_Sent.Tests {
         [InlineData("tsmiViewOrderDetail")]
         [InlineData("double click")]
         public void J7_view_detail_opens_the_focused_order(string how) {
+            Assert.ThrowsAny<Exception>(() => Db.Exec("insert into sto_order (id, ogr_order_no) values (3, 'DO-3')"));
+            Db.Exec("update sto_order set state = 'cancel', order_state = 'cancel' where id = 1");
             string code = null;
             int lines = -1;
             FromList(f => {
@@ -160,7 +162,10 @@ namespace Sto_Order_Sent.Tests {
                 seen["date"] = Convert.ToDateTime(Forms.Get<DateEdit>(m, "txbDate").EditValue).Date;
                 seen["figures"] = string.Join(" ", new[] { "spnMinusCost", "spnCost", "spnSpentAmt", "spnBalance" }.Select(n => Value(m, n).ToString("0")));
                 seen["rows"] = string.Join(" ", new[] { "gvMovingLine", "gvOrderLine", "gvMovings", "gvPayment" }.Select(n => Forms.Get<GridView>(m, n).RowCount));
-                seen["info"] = Forms.Get<LabelControl>(m, "lblOrderInfo2").Text;
+                foreach (string n in new[] { "lblOrderInfo2", "lblPaymentInfo" }) {
+                    LabelControl l = Forms.Get<LabelControl>(m, n);
+                    seen[n] = l.Height >= TextRenderer.MeasureText(l.Text, l.Font).Height ? l.Text : "too low to draw: " + l.Height;
+                }
                 seen["tip"] = Forms.Get<SimpleButton>(m, "btnReturn").ToolTip;
                 seen["buttons"] = Enabled(m);
                 m.Close();
@@ -172,7 +177,8 @@ namespace Sto_Order_Sent.Tests {
             Assert.Equal(DateTime.Today, seen["date"]);
             Assert.Equal("300 300 120 180", seen["figures"]);
             Assert.Equal("2 1 1 1", seen["rows"]);
-            Assert.Equal("状态：已发送；接收：待接收；送货比例：100.00%", seen["info"]);
+            Assert.Equal("状态：已发送；接收：待接收；送货比例：100.00%", seen["lblOrderInfo2"]);
+            Assert.Equal("该送货单的付款记录", seen["lblPaymentInfo"]);
             Assert.Equal("退回送货单（送货比例 100.00%，允许 90%～110%）", seen["tip"]);
             Assert.Equal("OK Send Receive ReceiveLine Return CancelReceive", seen["buttons"]);
             Assert.Equal(new object[] { -1, false }, result.resultList);

@@ -92,7 +92,7 @@ namespace Sto_Order_Sent.Tests {
 
         [Fact]
         public void J1_list_shows_orders_of_last_month_and_lines_of_the_focused_one() {
-            Db.Exec("insert into sto_order (id, ogr_order_no, create_at) values (1, 'SO-1', " + DaysAgo(1) + "), (2, 'SO-2', " + DaysAgo(2) + "), (3, 'SO-OLD', '2020-01-01')");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no, create_at) values (1, 1, 'SO-1', " + DaysAgo(1) + "), (1, 2, 'SO-2', " + DaysAgo(2) + "), (1, 3, 'SO-OLD', '2020-01-01')");
             Db.Exec("insert into sto_detail (ogr_order_id_sto, product_name, actual_qty_sto) values (1, 'apple', 5), (1, 'pear', 3), (2, 'plum', 1)");
             List<string> orders = null, lines = null, linesAfterMove = null, linesAfterRefresh = null;
             string focusedAfterRefresh = null;
@@ -102,7 +102,7 @@ namespace Sto_Order_Sent.Tests {
                     lines = Column(Lines(f), "product_name");
                     Orders(f).FocusedRowHandle = 1;
                     linesAfterMove = Column(Lines(f), "product_name");
-                    Db.Exec("insert into sto_order (id, ogr_order_no, create_at) values (4, 'SO-NEW', getdate())");
+                    Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no, create_at) values (1, 4, 'SO-NEW', getdate())");
                     Bar(f, "bbiRefresh").PerformClick();
                     focusedAfterRefresh = Convert.ToString(Orders(f).GetFocusedDataRow()["ogr_order_no"]);
                     linesAfterRefresh = Column(Lines(f), "product_name");
@@ -119,7 +119,7 @@ namespace Sto_Order_Sent.Tests {
         [InlineData(false)]
         [InlineData(true)]
         public void J1_lines_show_applied_and_mismatch_figures_in_both_db_modes(bool online) {
-            Db.Exec("insert into sto_order (id, ogr_order_no) values (1, 'SO-1')");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no) values (1, 1, 'SO-1')");
             Db.Exec("insert into sto_detail (ogr_order_id_sto, product_name, actual_qty_sto, stodtl_applied_qty, fin_amt) values (1, 'apple', 5, 2, 100)");
             object applied = null, qty = null, amt = null, fin = null;
             bool old = FormPlugin.is_db_online;
@@ -145,9 +145,9 @@ namespace Sto_Order_Sent.Tests {
 
         [Fact]
         public void J1_row_colours_mark_closed_invoiced_and_paid_orders() {
-            Db.Exec("insert into sto_order (ogr_order_no, state, is_invoiced, invoice_no, paid_amt, unpaid_amt) values "
-                + "('C', 'cancel', false, null, 0, 10), ('F', 'finish', false, null, 0, 10), ('I', 'sent', true, 'INV', 0, 10), "
-                + "('P', 'sent', false, null, 10, 0), ('N', 'sent', false, null, 5, 5)");
+            Db.Exec("insert into sto_order (to_warehouse_id, ogr_order_no, state, is_invoiced, invoice_no, paid_amt, unpaid_amt) values "
+                + "(1, 'C', 'cancel', false, null, 0, 10), (1, 'F', 'finish', false, null, 0, 10), (1, 'I', 'sent', true, 'INV', 0, 10), "
+                + "(1, 'P', 'sent', false, null, 10, 0), (1, 'N', 'sent', false, null, 5, 5)");
             Dictionary<string, Color[]> colours = new Dictionary<string, Color[]>();
             Ui.Run(() => FormPlugin.ShowModule("Sto_Order_Sent", null),
                 Ui.On<PMain>(f => {
@@ -172,7 +172,7 @@ namespace Sto_Order_Sent.Tests {
         [InlineData(true, "", false, true)]
         [InlineData(true, "Sto_Order_Sent", true, true)]
         public void J1_buttons_follow_rows_and_rights(bool rows, string editable, bool canReceive, bool canView) {
-            if (rows) Db.Exec("insert into sto_order (ogr_order_no) values ('SO-1')");
+            if (rows) Db.Exec("insert into sto_order (to_warehouse_id, ogr_order_no) values (1, 'SO-1')");
             bool[] state = null;
             WithSetting("editable_modules", editable, () => Ui.Run(() => FormPlugin.ShowModule("Sto_Order_Sent", null),
                 Ui.On<PMain>(f => {
@@ -190,7 +190,7 @@ namespace Sto_Order_Sent.Tests {
         [InlineData("sto_order", 0)]
         [InlineData("sto_detail", 1)]
         public void J1_failing_query_shows_its_message_and_stops(string table, int orders) {
-            Db.Exec("insert into sto_order (id, ogr_order_no) values (1, 'SO-1')");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no) values (1, 1, 'SO-1')");
             Db.Exec("insert into sto_detail (ogr_order_id_sto, product_name) values (1, 'apple')");
             int shownOrders = -1, shownLines = -1;
             Db.Exec("alter table " + table + " rename to " + table + "_gone");
@@ -213,7 +213,7 @@ namespace Sto_Order_Sent.Tests {
 
         [Fact]
         public void J2_sales_tab_lists_order_lines_of_its_date_range() {
-            Db.Exec("insert into sto_order (id, ogr_order_no, create_at) values (1, 'SO-1', getdate()), (2, 'SO-OLD', '2020-01-01')");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no, create_at) values (1, 1, 'SO-1', getdate()), (1, 2, 'SO-OLD', '2020-01-01')");
             Db.Exec("insert into sto_detail (ogr_order_id_sto, product_name) values (1, 'apple'), (1, 'pear'), (2, 'plum')");
             List<string> recent = null, old = null;
             Ui.Run(() => FormPlugin.ShowModule("Sto_Order_Sent", null),
@@ -246,7 +246,7 @@ namespace Sto_Order_Sent.Tests {
         [InlineData(true, 2)]
         [InlineData(false, 1)]
         public void J8_note_module_changed_result_refreshes_the_list(bool changed, int orders) {
-            Db.Exec("insert into sto_order (ogr_order_no) values ('SO-1')");
+            Db.Exec("insert into sto_order (to_warehouse_id, ogr_order_no) values (1, 'SO-1')");
             int shown = -1;
             bool enabled = false;
             WithSetting("module:C15引用ID", typeof(NoteModule).AssemblyQualifiedName, () => Ui.Run(() => FormPlugin.ShowModule("Sto_Order_Sent", null),
@@ -255,7 +255,7 @@ namespace Sto_Order_Sent.Tests {
                     Bar(f, "bbiManage").PerformClick();
                 }, Loaded),
                 Ui.On<NoteModule>(m => {
-                    Db.Exec("insert into sto_order (ogr_order_no) values ('SO-2')");
+                    Db.Exec("insert into sto_order (to_warehouse_id, ogr_order_no) values (1, 'SO-2')");
                     m.resultList = new object[] { m.paramList[0], changed };
                     m.Close();
                 }),
@@ -269,7 +269,7 @@ namespace Sto_Order_Sent.Tests {
 
         [Fact]
         public void J9_export_writes_captions_and_rows_of_both_grids() {
-            Db.Exec("insert into sto_order (id, ogr_order_no, partner_name) values (1, 'SO-1', 'ACME')");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no, partner_name) values (1, 1, 'SO-1', 'ACME')");
             Db.Exec("insert into sto_detail (ogr_order_id_sto, product_name) values (1, 'apple')");
             string list = Path.Combine(Path.GetTempPath(), "sto_list_" + Guid.NewGuid() + ".csv");
             string sales = Path.Combine(Path.GetTempPath(), "sto_sales_" + Guid.NewGuid() + ".csv");
@@ -300,7 +300,7 @@ namespace Sto_Order_Sent.Tests {
 
         [Fact]
         public void J10_ctrl_c_copies_selected_cells_and_escape_closes() {
-            Db.Exec("insert into sto_order (id, ogr_order_no, partner_name, create_at) values (1, 'SO-1', 'ACME', getdate()), (2, 'SO-2', 'Bolt', " + DaysAgo(1) + ")");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no, partner_name, create_at) values (1, 1, 'SO-1', 'ACME', getdate()), (1, 2, 'SO-2', 'Bolt', " + DaysAgo(1) + ")");
             Db.Exec("insert into sto_detail (ogr_order_id_sto, product_name, actual_qty_sto) values (1, 'apple', 5), (1, 'pear', 3)");
             string orders = null, lines = null;
             Ui.Run(() => FormPlugin.ShowModule("Sto_Order_Sent", null),
@@ -405,7 +405,7 @@ namespace Sto_Order_Sent.Tests {
 
         [Fact]
         public void J12_called_with_an_order_focuses_it_and_hands_back_changes() {
-            Db.Exec("insert into sto_order (id, ogr_order_no, create_at) values (1, 'SO-A', '2020-01-01 11:00'), (2, 'SO-B', '2020-01-01 10:00'), (3, 'SO-NOW', getdate())");
+            Db.Exec("insert into sto_order (to_warehouse_id, id, ogr_order_no, create_at) values (1, 1, 'SO-A', '2020-01-01 11:00'), (1, 2, 'SO-B', '2020-01-01 10:00'), (1, 3, 'SO-NOW', getdate())");
             List<string> orders = null;
             string focused = null;
             bool manage = true;

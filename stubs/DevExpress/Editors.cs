@@ -63,6 +63,14 @@ namespace DevExpress.XtraEditors {
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
         }
         public string ToolTip { get { return toolTip; } set { toolTip = value; Tips.Set(this, value); } }
+        // Vertical: the width stays, the height follows the wrapped text.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified) {
+            if (autoSizeMode == LabelAutoSizeMode.Vertical) height = TextRenderer.MeasureText(Text, Font, new Size(width, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
+        void FitHeight() { if (autoSizeMode == LabelAutoSizeMode.Vertical) SetBoundsCore(Left, Top, Width, Height, BoundsSpecified.Height); }
     }
 
     public class PanelControl : Panel, ISupportInitialize {
