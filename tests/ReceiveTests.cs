@@ -236,6 +236,23 @@ namespace Sto_Order_Sent.Tests {
             Assert.Equal(0L, Convert.ToInt64(Db.Scalar("select count(*) from sto_move")));
         }
 
+        [Fact]
+        public void J5_line_without_barcode_match_takes_the_group_of_its_product() {
+            // the line's barcode finds no product; apple was moved once under group 1, before it joined group 11
+            Order();
+            Db.Exec("update sto_detail set product_barcode = null");
+            Db.Exec("insert into sto_move (id, ogr_order_id_sto) values (1, 1)");
+            Db.Exec("insert into sto_move_line (sto_move_id, ogr_detail_id, product_id, product_group_id, move_qty) select 1, ogr_detail_id, 11, 1, 0 from sto_detail");
+            object[] line = null;
+            Open(Menu("tsmiCreateStoMove"),
+                Move((f, v) => {
+                    line = new[] { "product_group_id", "_product_id" }.Select(x => Cell(v, x)).ToArray();
+                    Click(f, "btnCancel");
+                }),
+                Close());
+            Assert.Equal(new object[] { 11, 11 }, line);
+        }
+
         [Theory]
         [InlineData("lookUpEdit1")]
         [InlineData("lookUpEdit2")]

@@ -319,7 +319,7 @@ namespace Sto_Order_Sent
                     DataRow[] array = baraa_birjuulegch_dialog.ds.Tables[0].Select(StringDecoder.bz(-512152141) + main_row[StringDecoder.bz(-512152131)].ToString() + StringDecoder.bz(-512144594));
                     if (array.Length != 0) baraa_birjuulegch_dialog._choosed_id = Convert.ToInt32(array[0][StringDecoder.bz(-512131457)]);
                 }
-                warehouse_id = Convert.ToInt16(main_row[StringDecoder.bz(-512153008)]);
+                warehouse_id = Convert.ToInt32(main_row[StringDecoder.bz(-512153008)]);
                 contract_code = main_row[StringDecoder.bz(-512152984)].ToString();
                 txbSellerWarehouse.EditValue = main_row[StringDecoder.bz(-512152963)];
                 dateDocDate.EditValue = main_row[StringDecoder.bz(-512131168)];
@@ -368,6 +368,11 @@ namespace Sto_Order_Sent
         private void Manage_Shown(object sender, EventArgs e)
         {
             FormPlugin.ShowLoading(new FLoadingForm.TheProcess(LoadMovings));
+            if (orderData.Tables.IndexOf(table_name_orders) < 0)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             gcMovings.DataSource = orderData.Tables[table_name_moving];
             //
             var orders_row = orderData.Tables[table_name_orders].Rows[0];
@@ -643,6 +648,7 @@ namespace Sto_Order_Sent
             }
             //
             SqlCommand sqlCommand = new SqlCommand(StringDecoder.bz(-512155412), FormPlugin.conn_Orion);
+            sqlCommand.CommandType = CommandType.StoredProcedure;
             sqlCommand.Parameters.Add(StringDecoder.bz(-512134164), SqlDbType.Int).Value = order_id;
             sqlCommand.Parameters.Add(StringDecoder.bz(-512155377), SqlDbType.Int).Value = baraa_birjuulegch_dialog._choosed_id;
             sqlCommand.Parameters.Add(StringDecoder.bz(-512143018), SqlDbType.Int).Value = FormPlugin.UserID;
@@ -1065,6 +1071,7 @@ namespace Sto_Order_Sent
             }
             SqlCommand sqlCommand = new SqlCommand(string.Empty, FormPlugin.conn_Orion);
             sqlCommand.CommandText = StringDecoder.bz(-512163318);
+            sqlCommand.CommandType = CommandType.StoredProcedure;
             sqlCommand.Parameters.Add(StringDecoder.bz(-512134164), SqlDbType.Int).Value = order_id;
             sqlCommand.Parameters.Add(StringDecoder.bz(-512143018), SqlDbType.Int).Value = FormPlugin.UserID;
             sqlCommand.Parameters.Add(StringDecoder.bz(-512142997), SqlDbType.NVarChar, 50).Value = FormPlugin.UserLoginName;
@@ -2560,7 +2567,7 @@ namespace Sto_Order_Sent
             colPayment2.AppearanceHeader.TextOptions.WordWrap = WordWrap.Wrap;
             colPayment2.Caption = StringDecoder.bz(-512161522);
             colPayment2.DisplayFormat.FormatString = StringDecoder.bz(-512145700);
-            colPayment2.DisplayFormat.FormatType = FormatType.DateTime;
+            colPayment2.DisplayFormat.FormatType = FormatType.Numeric;
             colPayment2.FieldName = StringDecoder.bz(-512161499);
             colPayment2.Name = StringDecoder.bz(-512161482);
             colPayment2.Summary.AddRange(new GridSummaryItem[]

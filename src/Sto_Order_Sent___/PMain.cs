@@ -216,7 +216,7 @@ namespace Sto_Order_Sent {
             DataSet _DataSet_ORDERDTL;
             result = webapi_dbres_fill(ds, "select a.ogr_detail_id,a.actual_qty_sto  as actual_qty,a.ogrdtl_price as price_sum,a.ogrdtl_vat_rate as vat_rate, a.amt_wtax,a.ogrdtl_vat_amt as vat_amt,fin_amt,ytgg,b.id  code,product_name,a.stodtl_applied_qty as ogrdtl_applied_qty,a.bill_applied_qty,a.info_mismatch,a.mismatch_amt,a.mismatch_txt,receivables_bill_row,a.remark,a.sortby,a.ogrdtl_qty_per_unit,a.ogrdtl_unit_price,b.inner_ytgg,a.remark,a.mismatch_qty,a.mismatch_fin  from sto_detail a left join ver_standard_keys b on (a.ogrdtl_produc_id =b.id)"
                                         + " where ogr_order_id_sto =" + FN_OGR_Order_ID.ToString(), StringDecoder.bz(-512132488), Table_ORDERDTL, StringDecoder.bz(-512101553));
-            if (!result.is_succeeded && result.msg != string.Empty) { SetOrShowErrMsg(result.msg); return; }
+            if (!result.is_succeeded) { if (result.msg != string.Empty) { SetOrShowErrMsg(result.msg); } return; }
             if (!FormPlugin.is_db_online) {
                 //执行Sql语句
                 da = new SqlDataAdapter("select a.ogr_detail_id,a.actual_qty_sto  as actual_qty,a.ogrdtl_price as price_sum,a.ogrdtl_vat_rate as vat_rate, a.amt_wtax,a.ogrdtl_vat_amt as vat_amt,fin_amt,ytgg,b.id  code,product_name,a.stodtl_applied_qty as ogrdtl_applied_qty,a.bill_applied_qty,a.info_mismatch,a.mismatch_amt,a.mismatch_txt,receivables_bill_row,a.remark,a.sortby,a.ogrdtl_qty_per_unit,a.ogrdtl_unit_price,b.inner_ytgg,a.remark  from sto_detail a left join ver_standard_keys b on (a.ogrdtl_produc_id =b.id) where ogr_order_id_sto =@ogr_order_id_sto ", Conn);

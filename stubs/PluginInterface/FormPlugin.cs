@@ -57,6 +57,10 @@ namespace PluginInterface {
         public Common_Output webapi_dbres_fill(DataSet ds, string sql, string action, string table, string description) {
             List<SqlParameter> ps = webapiParams.Select(p => p.ToSqlParameter()).ToList();
             webapiParams.Clear();
+            // a procedure call with arguments in its text (`name 5`) gets the parameters that it does not name by name
+            foreach (SqlParameter p in ps)
+                if (DBResource.TypeOf(sql) == CommandType.Text && sql.IndexOf(p.ParameterName, StringComparison.OrdinalIgnoreCase) < 0)
+                    sql += ", " + p.ParameterName + " = " + p.ParameterName;
             Common_Output output = new Common_Output();
             try {
                 DBResource.FillTable(ds, sql, table, DBResource.TypeOf(sql), Conn, null, ps, false);

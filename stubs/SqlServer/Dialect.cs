@@ -22,13 +22,13 @@ namespace SqlServer {
             "truncate values grant revoke print return while merge show explain analyze vacuum do call copy lock start end savepoint " +
             "release prepare execute exec listen notify reset discard comment table use go checkpoint fetch move close open deallocate").Split(' '));
 
-        // A batch (or sp_executesql's @stmt) as PostgreSQL statements; parameters not named in a procedure call's text are added to it by name.
-        public static List<Statement> Translate(string batch, ICollection<string> paramNames) {
+        // A batch (or sp_executesql's @stmt) as PostgreSQL statements; as in SQL Server, a procedure call gets only the arguments in its text.
+        public static List<Statement> Translate(string batch) {
             var result = new List<Statement>();
             foreach (string part in Split(batch)) {
                 string sql = Rewrite(part).Trim();
                 if (sql.Length == 0) continue;
-                string call = ProcCall(sql, paramNames);
+                string call = ProcCall(sql);
                 if (call != null) { result.Add(new Statement { Sql = call, IsCall = true, IsSelect = true }); continue; }
                 Match m = Top.Match(sql);
                 if (m.Success) sql = m.Groups[1].Value + sql.Substring(m.Length) + " limit " + m.Groups[2].Value + m.Groups[3].Value;
@@ -52,14 +52,13 @@ namespace SqlServer {
         static string Quote(string name) { return "\"" + name.ToLowerInvariant() + "\""; }
 
         // `[exec] name [args]` -> select * from name(positional..., param => value...), else null.
-        static string ProcCall(string sql, ICollection<string> paramNames) {
+        static string ProcCall(string sql) {
             Match m = Proc.Match(sql);
             if (!m.Success) return null;
             string name = m.Groups["name"].Value;
             if (!m.Groups[1].Success && !name.Contains('.') && Keywords.Contains(name.ToLowerInvariant())) return null;
             var positional = new List<string>();
             var named = new List<string>();
-            var used = new HashSet<string>();
             string args = m.Groups["args"].Value;
             int pos = 0;
             while (pos < args.Length) {
@@ -67,17 +66,13 @@ namespace SqlServer {
                 if (!a.Success || a.Length == 0) return null;
                 pos += a.Length;
                 string v = a.Groups["v"].Value;
-                if (v.StartsWith("@")) used.Add(v.Substring(1).ToLowerInvariant());
                 if (a.Groups["n"].Success) {
-                    used.Add(a.Groups["n"].Value.ToLowerInvariant());
                     named.Add(Quote(a.Groups["n"].Value) + " => " + v);
                 } else {
                     if (named.Count > 0) return null;
                     positional.Add(v);
                 }
             }
-            foreach (string p in paramNames)
-                if (!used.Contains(p)) named.Add(Quote(p) + " => @" + p);
             return "select * from " + ProcName(name) + "(" + string.Join(", ", positional.Concat(named)) + ")";
         }
 

@@ -165,7 +165,7 @@ namespace SqlServer {
             int doneToken = rpc ? 0xFF : 0xFD;
             long lastDone = -1;
             try {
-                List<Statement> statements = call != null ? new List<Statement> { call } : Dialect.Translate(sql, prms.Select(p => p.Name).ToList());
+                List<Statement> statements = call != null ? new List<Statement> { call } : Dialect.Translate(sql);
                 foreach (Statement st in statements) {
                     Console.WriteLine(st.Sql);
                     using (var cmd = new NpgsqlCommand(st.Sql, pg, tran)) {

@@ -272,7 +272,7 @@ namespace Sto_Order_Sent
 			this.訂單金額.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
 			this.訂單金額.Caption = "訂單金額";
 			this.訂單金額.DisplayFormat.FormatString = "n0";
-			this.訂單金額.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+			this.訂單金額.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 			this.訂單金額.FieldName = "DISP_VU_AMT";
 			this.訂單金額.Name = "訂單金額";
 			this.訂單金額.Visible = true;

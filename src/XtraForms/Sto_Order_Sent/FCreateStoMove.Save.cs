@@ -62,6 +62,7 @@ namespace Sto_Order_Sent
                     tran.Rollback();
                 }
                 catch { }
+                tran.Dispose();
                 cmd.Parameters.Clear();
                 cmd.Dispose();
                 SetOrShowErrMsg("createStockMoveMessageProc() " + ex.Message);

@@ -103,6 +103,7 @@ namespace Sto_Order_Sent
                 {
                     SqlCommand cmdu = new SqlCommand(String.Empty, conn_Orion);
                     cmdu.CommandText = "upd_tbl_order_edit_status";
+                    cmdu.CommandType = CommandType.StoredProcedure;
                     cmdu.Parameters.Add("@order_id", SqlDbType.Int).Value = order_id;
                     cmdu.Parameters.Add("@user_id", SqlDbType.Int).Value = UserID;
                     cmdu.Parameters.Add("@user_name", SqlDbType.NVarChar, 50).Value = UserLoginName;
@@ -118,6 +119,7 @@ namespace Sto_Order_Sent
                         PluginInterface.FormPlugin.SetOrShowErrMsg("Đơn hàng này đã được thực hiện xong!!!" + ex.Message);
                         DialogResult = System.Windows.Forms.DialogResult.Cancel;
                         Close();
+                        return;
                     }
                     cmdu.Parameters.Clear();
                     cmdu.Dispose();
@@ -125,6 +127,7 @@ namespace Sto_Order_Sent
                     DialogResult = System.Windows.Forms.DialogResult.Cancel;
                     Close();
                 }
+                return;
             }
             ShowLoading(LoadDataFromServer, loadDataShowControl);
             isLoading = false;
@@ -205,6 +208,8 @@ namespace Sto_Order_Sent
         {
             SetProcessMsg("Loading Data");
             CreateDataTableProducts(true);
+            if (this.ds.Tables.IndexOf(_tbl_product_unit) < 0)
+                return;
 
             SqlDataAdapter ad = new SqlDataAdapter("[Sto_Order_Sent_dt_tbl_dath_sp_search_invalid]", conn_Orion);
             ad.SelectCommand.CommandType = CommandType.StoredProcedure;
@@ -305,7 +310,7 @@ namespace Sto_Order_Sent
 
                     if (drf.Length > 0)
                     {
-                        if (ds.Tables[this._tbl_product_unit].Select("[product_id]=" + dr["product_group_id"].ToString() + " and [factor]=" + dr["_product_id"].ToString()).Length == 0)
+                        if (ds.Tables[this._tbl_product_unit].Select("[product_id]=" + dr["product_group_id"].ToString() + " and [product_group_id]=" + dr["_product_id"].ToString()).Length == 0)
                         {
                             dr["_product_id"] = drf[0]["product_group_id"];
                         }
@@ -380,7 +385,7 @@ namespace Sto_Order_Sent
                 return;
             DevExpress.XtraGrid.Views.Grid.GridView view = sender as DevExpress.XtraGrid.Views.Grid.GridView;
 
-            if (e.Column.FieldName == "product_group_id")
+            if (e.Column.FieldName == "product_group_id" && Convert.ToString(e.Value) != String.Empty)
             {
                 DataRow[] drs = ds.Tables[this._tbl_product].Select("[product_id]=" + e.Value.ToString());
                 if (drs.Length > 0)
@@ -423,7 +428,7 @@ namespace Sto_Order_Sent
                     return;
                 }
             }
-            if (e.Column.FieldName == "_product_id")
+            if (e.Column.FieldName == "_product_id" && Convert.ToString(e.Value) != String.Empty)
             {
                 DataRow[] drs = ds.Tables[this._tbl_product_unit].Select("[product_group_id]=" + e.Value.ToString());
                 if (drs.Length > 0)

@@ -169,7 +169,7 @@ namespace Sto_Order_Sent
             this.colclient_quantity.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.colclient_quantity.Caption = "Miqdarı";
             this.colclient_quantity.DisplayFormat.FormatString = "###,##0";
-            this.colclient_quantity.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colclient_quantity.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.colclient_quantity.FieldName = "client_quant";
             this.colclient_quantity.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
             this.colclient_quantity.Name = "colclient_quantity";
