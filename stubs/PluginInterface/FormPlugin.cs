@@ -58,8 +58,8 @@ namespace PluginInterface {
             List<SqlParameter> ps = webapiParams.Select(p => p.ToSqlParameter()).ToList();
             webapiParams.Clear();
             // a procedure call with arguments in its text (`name 5`) gets the parameters that it does not name by name
-            foreach (SqlParameter p in ps)
-                if (DBResource.TypeOf(sql) == CommandType.Text && sql.IndexOf(p.ParameterName, StringComparison.OrdinalIgnoreCase) < 0)
+            if (DBResource.TypeOf(sql) == CommandType.Text)
+                foreach (SqlParameter p in ps.Where(p => sql.IndexOf(p.ParameterName, StringComparison.OrdinalIgnoreCase) < 0).ToList())
                     sql += ", " + p.ParameterName + " = " + p.ParameterName;
             Common_Output output = new Common_Output();
             try {
