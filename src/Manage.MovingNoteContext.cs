@@ -9,7 +9,7 @@ namespace Sto_Order_Sent
             /// <summary>
             /// 退回送货单（带备注）
             /// </summary>
-            public void oq()
+            public void ReturnOrder()
             {
                 owner.webapi_add_sql_param("@order_id", "Int", 0).value = owner.order_id;
                 owner.webapi_add_sql_param("@user_id", "Int", 0).value = FormPlugin.UserID;

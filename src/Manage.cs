@@ -727,7 +727,7 @@ namespace Sto_Order_Sent
                 fNoteMoving.Dispose();
                 return;
             }
-            FormPlugin.ShowLoading(new FLoadingForm.TheProcess(context.oq), StringDecoder.bz(-512155881));
+            FormPlugin.ShowLoading(new FLoadingForm.TheProcess(context.ReturnOrder), StringDecoder.bz(-512155881));
             DialogResult = DialogResult.OK;
         }
 

@@ -9,7 +9,7 @@ namespace Sto_Order_Sent {
             /// <summary>
             /// 加载送货单列表（日期范围内，或只加载指定的送货单）
             /// </summary>
-            public void uo() {
+            public void LoadOrders() {
                 string sql;
                 if (FocusOrderId > -1) {
                     Owner.webapi_add_sql_param("@id", "Int", 0).value = FocusOrderId;
@@ -28,13 +28,13 @@ namespace Sto_Order_Sent {
             /// <summary>
             /// 加载送货单的卖方单据
             /// </summary>
-            public void ug() {
+            public void LoadSellers() {
                 OwnerForm.webapi_add_sql_param("@ogr_order_id_sto", "Int", 0).value = OrderId;
                 Common_Output result = OwnerForm.webapi_dbres_fill(OrderData, "dbo.Sto_Order_Sent_order_sellers", "SELECT", TableName, "MainData");
                 if (!result.is_succeeded && result.msg != string.Empty) { SetOrShowErrMsg(result.msg); }
             }
 
-            public void uh() {
+            public void CheckSellers() {
                 Succeeded = OrderData.Tables[TableName].Rows.Count > 0;
                 if (!Succeeded) { SetOrShowErrMsg(OrderCode + "：该送货单没有待接收的单据。"); }
             }
@@ -42,13 +42,8 @@ namespace Sto_Order_Sent {
             /// <summary>
             /// 更新送货单为已接收
             /// </summary>
-            public void ui() {
+            public void UpdateOrder() {
                 Changed = OwnerForm.Update_Order(OrderId);
-            }
-        }
-
-        private sealed partial class HandlerCache {
-            public void ul() {
             }
         }
     }

@@ -186,7 +186,7 @@ namespace Sto_Order_Sent {
             if (myGridView1.FocusedRowHandle >= 0) { FN_OGR_Order_No = myGridView1.GetFocusedDataRow()["ogr_order_no"].ToString(); }
             gridControl1.DataSource = null;
 
-            ShowLoading(new FLoadingForm.TheProcess(context.uo), "正在加载...");
+            ShowLoading(new FLoadingForm.TheProcess(context.LoadOrders), "正在加载...");
 
             gridControl1.DataSource = ds.Tables[Table_ORDER];
 
@@ -362,7 +362,7 @@ namespace Sto_Order_Sent {
             context.OrderData = new DataSet();
             context.TableName = StringDecoder.bz(-512103852);
             context.Succeeded = false;
-            ShowLoading(new FLoadingForm.TheProcess(context.ug), new FLoadingForm.TheActionIfSucceed(context.uh));
+            ShowLoading(new FLoadingForm.TheProcess(context.LoadSellers), new FLoadingForm.TheActionIfSucceed(context.CheckSellers));
             if (!context.Succeeded) { return false; }
 
             sellerRow = null;
@@ -430,7 +430,7 @@ namespace Sto_Order_Sent {
                             if (order_amt * Convert.ToDecimal(0.9) > received_amt && MessageBox.Show(StringDecoder.bz(-512103442), StringDecoder.bz(-512143273), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
                                 return true;
                             }
-                            ShowLoading(new FLoadingForm.TheProcess(context.ui), HandlerCache.CachedSucceedAction ?? (HandlerCache.CachedSucceedAction = new FLoadingForm.TheActionIfSucceed(HandlerCache.Instance.ul)), StringDecoder.bz(-512101027));
+                            ShowLoading(new FLoadingForm.TheProcess(context.UpdateOrder), () => { }, StringDecoder.bz(-512101027));
                         } else {
                             SetOrShowErrMsg(StringDecoder.bz(-512104319));
                         }
@@ -725,12 +725,6 @@ namespace Sto_Order_Sent {
             public string OrderCode;
             public bool Succeeded;
             public bool Changed;
-        }
-
-        [Serializable]
-        private sealed partial class HandlerCache {
-            public static FLoadingForm.TheActionIfSucceed CachedSucceedAction;
-            public static readonly HandlerCache Instance = new HandlerCache();
         }
 
         private sealed partial class RefreshContext {
