@@ -6,7 +6,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using PluginInterface;
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -98,7 +97,7 @@ namespace Sto_Order_Sent {
             bool is_onlyinit = false;
 
             if (paramList != null) {
-                if ((paramList.Length > 0) && (!((List<object>)FormPlugin.NULL).Contains(paramList[0]) && (Convert.ToInt32(paramList[0])) > -1)) {
+                if ((paramList.Length > 0) && (!FormPlugin.NULL.Contains(paramList[0]) && (Convert.ToInt32(paramList[0])) > -1)) {
                     init_order_ID = (Convert.ToInt32(paramList[0]));
 
 
@@ -110,7 +109,7 @@ namespace Sto_Order_Sent {
                         deBegin.EditValue = Convert.ToDateTime(ds.Tables[StringDecoder.bz(-512132111)].Rows[0]["create_at"]);
                     }
                 }
-                if (paramList.Length > 2 && !((List<object>)FormPlugin.NULL).Contains(paramList[2])) {
+                if (paramList.Length > 2 && !FormPlugin.NULL.Contains(paramList[2])) {
                     is_onlyinit = Convert.ToBoolean(paramList[2]);
                 }
             }
@@ -308,13 +307,13 @@ namespace Sto_Order_Sent {
             try {
                 context.OrderId = Convert.ToInt32(row_order["id"]);
                 context.OrderCode = row_order["ogr_order_no"].ToString();
-                if (!((List<object>)FormPlugin.NULL).Contains(row_order[StringDecoder.bz(-512152756)])) {
+                if (!FormPlugin.NULL.Contains(row_order[StringDecoder.bz(-512152756)])) {
                     has_vat = Convert.ToBoolean(row_order[StringDecoder.bz(-512152756)]);
                 }
-                if (!((List<object>)FormPlugin.NULL).Contains(row_order[StringDecoder.bz(-512153008)])) {
+                if (!FormPlugin.NULL.Contains(row_order[StringDecoder.bz(-512153008)])) {
                     to_warehouse_id = Convert.ToInt32(row_order[StringDecoder.bz(-512153008)]);
                 }
-                if (!((List<object>)FormPlugin.NULL).Contains(row_order[StringDecoder.bz(-512152070)])) {
+                if (!FormPlugin.NULL.Contains(row_order[StringDecoder.bz(-512152070)])) {
                     partner_id = Convert.ToInt32(row_order[StringDecoder.bz(-512152070)]);
                 }
                 state = row_order[StringDecoder.bz(-512101813)].ToString();
@@ -338,7 +337,7 @@ namespace Sto_Order_Sent {
             if (partner_id == -1) {
                 choosePartner = new FChoosePartnerAsSeller();
                 choosePartner.order_id = context.OrderId;
-                if (!((List<object>)FormPlugin.NULL).Contains(row_order[StringDecoder.bz(-512152173)])) {
+                if (!FormPlugin.NULL.Contains(row_order[StringDecoder.bz(-512152173)])) {
                     choosePartner.choosed_partner_id = Convert.ToInt32(row_order[StringDecoder.bz(-512152173)]);
                 }
                 if (choosePartner.ShowDialog() == DialogResult.OK) {
@@ -421,13 +420,13 @@ namespace Sto_Order_Sent {
                         if (order_state == StringDecoder.bz(-512151721)) {
                             decimal order_amt = 0;
                             decimal received_amt = 0;
-                            if (!((List<object>)FormPlugin.NULL).Contains(row_order[StringDecoder.bz(-512153042)])) {
+                            if (!FormPlugin.NULL.Contains(row_order[StringDecoder.bz(-512153042)])) {
                                 order_amt = Convert.ToDecimal(row_order[StringDecoder.bz(-512153042)]);
                             }
-                            if (!((List<object>)FormPlugin.NULL).Contains(row_order[StringDecoder.bz(-512152890)])) {
+                            if (!FormPlugin.NULL.Contains(row_order[StringDecoder.bz(-512152890)])) {
                                 received_amt = Convert.ToDecimal(row_order[StringDecoder.bz(-512152890)]);
                             }
-                            if (order_amt * Convert.ToDecimal(0.9) > received_amt && MessageBox.Show(StringDecoder.bz(-512103442), StringDecoder.bz(-512143273), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
+                            if (order_amt * 0.9m > received_amt && MessageBox.Show(StringDecoder.bz(-512103442), StringDecoder.bz(-512143273), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) {
                                 return true;
                             }
                             ShowLoading(new FLoadingForm.TheProcess(context.UpdateOrder), () => { }, StringDecoder.bz(-512101027));
@@ -606,7 +605,7 @@ namespace Sto_Order_Sent {
                 SetOrShowErrMsg("获取失败。");
                 return;
             }
-            if (resultList != null && resultList.Length > 1 && !((List<object>)FormPlugin.NULL).Contains(resultList[1]) && Convert.ToBoolean(resultList[1])) {
+            if (resultList != null && resultList.Length > 1 && !FormPlugin.NULL.Contains(resultList[1]) && Convert.ToBoolean(resultList[1])) {
                 GetData();
                 GetData2();
                 UpdateGVC();
@@ -638,7 +637,7 @@ namespace Sto_Order_Sent {
                 return;
             }
 
-            if ((!((List<object>)FormPlugin.NULL).Contains(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101813))))) {
+            if ((!FormPlugin.NULL.Contains(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101813))))) {
                 if (View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101813)).ToString() == StringDecoder.bz(-512101795) || View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101813)).ToString() == StringDecoder.bz(-512101766)) {
                     e.Appearance.BackColor = Color.LightGray;
                     return;
@@ -646,15 +645,15 @@ namespace Sto_Order_Sent {
 
             }
             if ((e.Column.FieldName == StringDecoder.bz(-512101870) || e.Column.FieldName == StringDecoder.bz(-512101856))) {
-                if ((!((List<object>)FormPlugin.NULL).Contains(View.GetRowCellValue(e.RowHandle, "is_invoiced"))) && Convert.ToBoolean(View.GetRowCellValue(e.RowHandle, "is_invoiced"))) {
+                if ((!FormPlugin.NULL.Contains(View.GetRowCellValue(e.RowHandle, "is_invoiced"))) && Convert.ToBoolean(View.GetRowCellValue(e.RowHandle, "is_invoiced"))) {
                     e.Appearance.BackColor = Color.LightGreen;
                 }
             }
 
             if ((e.Column.FieldName == "ActualQty" || e.Column.FieldName == StringDecoder.bz(-512101649))) {
 
-                if ((!((List<object>)FormPlugin.NULL).Contains(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101750)))) && Math.Round(Convert.ToDecimal(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101750))), 0) > 0
-                    && (!((List<object>)FormPlugin.NULL).Contains(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101649)))) && Math.Round(Convert.ToDecimal(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101649))), 0) == 0) {
+                if ((!FormPlugin.NULL.Contains(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101750)))) && Math.Round(Convert.ToDecimal(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101750))), 0) > 0
+                    && (!FormPlugin.NULL.Contains(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101649)))) && Math.Round(Convert.ToDecimal(View.GetRowCellValue(e.RowHandle, StringDecoder.bz(-512101649))), 0) == 0) {
                     e.Appearance.BackColor = Color.LightGreen;
                 }
 
