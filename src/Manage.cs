@@ -227,7 +227,7 @@ namespace Sto_Order_Sent
                 return;
             }
             if (e.RowHandle < 0) return;
-            if (e.Column.FieldName == StringDecoder.bz(-512152434) && (FormPlugin.NULL.Contains(e.CellValue) || Convert.ToDecimal(e.CellValue) == (decimal)0)) e.Appearance.BackColor = Color.LightGreen;
+            if (e.Column.FieldName == StringDecoder.bz(-512152434) && (FormPlugin.NULL.Contains(e.CellValue) || Convert.ToDecimal(e.CellValue) == 0)) e.Appearance.BackColor = Color.LightGreen;
         }
 
         /// <summary>
@@ -235,21 +235,21 @@ namespace Sto_Order_Sent
         /// </summary>
         private string GetSelectedCellsText(GridView view)
         {
-            string text11;
+            string text;
             string cellSeparator = StringDecoder.bz(-512131474);
             string rowSeparator = StringDecoder.bz(-512131466);
-            text11 = string.Empty;
-            for (int num = 0; num < view.SelectedRowsCount; num++)
+            text = string.Empty;
+            for (int i = 0; i < view.SelectedRowsCount; i++)
             {
-                int num2 = view.GetSelectedRows()[num];
-                string text12 = string.Empty;
-                foreach (GridColumn item in view.GetSelectedCells(num2))
+                int rowHandle = view.GetSelectedRows()[i];
+                string rowText = string.Empty;
+                foreach (GridColumn item in view.GetSelectedCells(rowHandle))
                 {
-                    text12 = text12 + ((text12 != string.Empty) ? cellSeparator : string.Empty) + view.GetRowCellDisplayText(num2, item);
+                    rowText = rowText + ((rowText != string.Empty) ? cellSeparator : string.Empty) + view.GetRowCellDisplayText(rowHandle, item);
                 }
-                text11 = text11 + ((text11 != string.Empty) ? rowSeparator : string.Empty) + text12;
+                text = text + ((text != string.Empty) ? rowSeparator : string.Empty) + rowText;
             }
-            return text11;
+            return text;
         }
 
         private void gridView_KeyDown(object sender, KeyEventArgs e)
@@ -269,25 +269,25 @@ namespace Sto_Order_Sent
 
         private void Manage_Load(object sender, EventArgs e)
         {
-            if ((object[])base.paramList != null && ((object[])base.paramList).Length != 0)
+            if (paramList != null && paramList.Length != 0)
             {
-                order_id = Convert.ToInt32(((object[])base.paramList)[0]);
-                base.resultList = new object[2]
+                order_id = Convert.ToInt32(paramList[0]);
+                resultList = new object[]
                 {
                     -1,
                     false
                 };
-                base.SetPermissionVars(GetType().Namespace);
+                SetPermissionVars(GetType().Namespace);
                 if (FormPlugin.conn_Orion == null || FormPlugin.conn_Orion.State != ConnectionState.Open)
                 {
                     FormPlugin.ShowLoading(new FLoadingForm.TheProcess(ReopenConnOrion), StringDecoder.bz(-512151812));
                 }
-                FormPlugin.Common_Output common_Output = base.webapi_dbres_fill(orderData, StringDecoder.bz(-512152419) + order_id, StringDecoder.bz(-512132488), StringDecoder.bz(-512132111), StringDecoder.bz(-512151196));
-                if (!common_Output.is_succeeded)
+                Common_Output result = webapi_dbres_fill(orderData, StringDecoder.bz(-512152419) + order_id, StringDecoder.bz(-512132488), StringDecoder.bz(-512132111), StringDecoder.bz(-512151196));
+                if (!result.is_succeeded)
                 {
-                    if (common_Output.msg != string.Empty)
+                    if (result.msg != string.Empty)
                     {
-                        FormPlugin.SetOrShowErrMsg(common_Output.msg);
+                        FormPlugin.SetOrShowErrMsg(result.msg);
                     }
                     return;
                 }
@@ -316,8 +316,8 @@ namespace Sto_Order_Sent
                 else if (!FormPlugin.NULL.Contains(main_row[StringDecoder.bz(-512152173)])) baraa_birjuulegch_dialog._choosed_id = Convert.ToInt32(main_row[StringDecoder.bz(-512152173)]);
                 else
                 {
-                    DataRow[] array = baraa_birjuulegch_dialog.ds.Tables[0].Select(StringDecoder.bz(-512152141) + main_row[StringDecoder.bz(-512152131)].ToString() + StringDecoder.bz(-512144594));
-                    if (array.Length != 0) baraa_birjuulegch_dialog._choosed_id = Convert.ToInt32(array[0][StringDecoder.bz(-512131457)]);
+                    DataRow[] found = baraa_birjuulegch_dialog.ds.Tables[0].Select(StringDecoder.bz(-512152141) + main_row[StringDecoder.bz(-512152131)].ToString() + StringDecoder.bz(-512144594));
+                    if (found.Length != 0) baraa_birjuulegch_dialog._choosed_id = Convert.ToInt32(found[0][StringDecoder.bz(-512131457)]);
                 }
                 warehouse_id = Convert.ToInt32(main_row[StringDecoder.bz(-512153008)]);
                 contract_code = main_row[StringDecoder.bz(-512152984)].ToString();
@@ -343,7 +343,7 @@ namespace Sto_Order_Sent
                 return;
             }
             //
-            if (!base.isEditable)
+            if (!isEditable)
             {
                 btnOK.Enabled = false;
                 btnSend.Enabled = false;
@@ -359,9 +359,9 @@ namespace Sto_Order_Sent
 
         private void Manage_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if ((object[])base.resultList != null && ((object[])base.resultList).Length > 1)
+            if (resultList != null && resultList.Length > 1)
             {
-                ((object[])base.resultList)[1] = IsDBChanged;
+                resultList[1] = IsDBChanged;
             }
         }
 
@@ -380,7 +380,7 @@ namespace Sto_Order_Sent
             lblOrderInfo2.Text = orders_row[StringDecoder.bz(-512152591)].ToString();
             this.order_type = orders_row[StringDecoder.bz(-512152693)].ToString().Trim();
             string order_status_code = orders_row[StringDecoder.bz(-512152675)].ToString().Trim();
-            decimal amount = new decimal(1000);
+            decimal amount = 1000;
             decimal amount_other = decimal.MinusOne;
             decimal limit_top = decimal.MinusOne;
             decimal limit_min = decimal.MinusOne;
@@ -407,7 +407,7 @@ namespace Sto_Order_Sent
             if (!FormPlugin.NULL.Contains(orders_row[StringDecoder.bz(-512153376)]))
                 limit_max = Convert.ToDecimal(orders_row[StringDecoder.bz(-512153376)]);
             if (!FormPlugin.NULL.Contains(orders_row[StringDecoder.bz(-512153345)]))
-                linked_id = (decimal)Convert.ToInt32(orders_row[StringDecoder.bz(-512153345)]);
+                linked_id = Convert.ToInt32(orders_row[StringDecoder.bz(-512153345)]);
             //
             if (amount > limit_max || amount < limit_min || !compare_quantities || is_blocked) SetFirstTime(false);
             else SetFirstTime(true);
@@ -442,7 +442,7 @@ namespace Sto_Order_Sent
             spnSpentAmt.Value = Convert.ToDecimal(gvOrderLine.Columns[StringDecoder.bz(-512153187)].SummaryItem.SummaryValue);
             spnBalance.Value = spnCost.Value - spnSpentAmt.Value;
             gcPayment.DataSource = orderData.Tables[table_name_sales_payment];
-            base.isLoading = false;
+            isLoading = false;
         }
 
         /// <summary>
@@ -450,18 +450,18 @@ namespace Sto_Order_Sent
         /// </summary>
         private void FillMovingLine(bool justData)
         {
-            FormPlugin.Common_Output common_Output = base.webapi_dbres_fill(orderData, StringDecoder.bz(-512153163) + order_id, StringDecoder.bz(-512132488), table_name_moving_line, StringDecoder.bz(-512154018));
-            if (!common_Output.is_succeeded)
+            Common_Output result = webapi_dbres_fill(orderData, StringDecoder.bz(-512153163) + order_id, StringDecoder.bz(-512132488), table_name_moving_line, StringDecoder.bz(-512154018));
+            if (!result.is_succeeded)
             {
-                if (common_Output.msg != string.Empty)
+                if (result.msg != string.Empty)
                 {
-                    FormPlugin.SetOrShowErrMsg(common_Output.msg);
+                    FormPlugin.SetOrShowErrMsg(result.msg);
                 }
                 return;
             }
             if (!FormPlugin.is_db_online)
             {
-                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(StringDecoder.bz(-512154093), base.Conn);
+                SqlDataAdapter sqlDataAdapter = new SqlDataAdapter(StringDecoder.bz(-512154093), Conn);
                 sqlDataAdapter.SelectCommand.Parameters.Add(StringDecoder.bz(-512134164), SqlDbType.Int).Value = order_id;
                 DataSet dataSet = new DataSet();
                 try
@@ -485,10 +485,10 @@ namespace Sto_Order_Sent
                     {
                         if (dataRow[StringDecoder.bz(-512145305)].ToString() == dataRow2[StringDecoder.bz(-512138380)].ToString())
                         {
-                            decimal moved_qty = default(decimal);
-                            decimal line_qty = default(decimal);
-                            decimal moved_amount = default(decimal);
-                            decimal line_amount = default(decimal);
+                            decimal moved_qty = 0;
+                            decimal line_qty = 0;
+                            decimal moved_amount = 0;
+                            decimal line_amount = 0;
                             dataRow[StringDecoder.bz(-512153719)] = dataRow2[StringDecoder.bz(-512153719)];
                             if (!FormPlugin.NULL.Contains(dataRow2[StringDecoder.bz(-512153698)])) moved_qty = Convert.ToDecimal(dataRow2[StringDecoder.bz(-512153698)]);
                             if (!FormPlugin.NULL.Contains(dataRow[StringDecoder.bz(-512133848)])) line_qty = Convert.ToDecimal(dataRow[StringDecoder.bz(-512133848)]);
@@ -524,19 +524,19 @@ namespace Sto_Order_Sent
             int rowHandle = gvOrderLine.FocusedRowHandle;
             gvOrderLine.ActiveFilter.Clear();
             gvOrderLine.SortInfo.Clear();
-            FormPlugin.Common_Output common_Output = base.webapi_dbres_fill(orderData, StringDecoder.bz(-512154508) + order_id, StringDecoder.bz(-512132488), table_name_order_line, StringDecoder.bz(-512154592));
-            if (!common_Output.is_succeeded)
+            Common_Output result = webapi_dbres_fill(orderData, StringDecoder.bz(-512154508) + order_id, StringDecoder.bz(-512132488), table_name_order_line, StringDecoder.bz(-512154592));
+            if (!result.is_succeeded)
             {
-                if (common_Output.msg != string.Empty)
+                if (result.msg != string.Empty)
                 {
-                    FormPlugin.SetOrShowErrMsg(common_Output.msg);
+                    FormPlugin.SetOrShowErrMsg(result.msg);
                 }
                 return;
             }
             //
             if (!FormPlugin.is_db_online)
             {
-                sqlDataAdapter = new SqlDataAdapter(StringDecoder.bz(-512154375), base.Conn);
+                sqlDataAdapter = new SqlDataAdapter(StringDecoder.bz(-512154375), Conn);
                 sqlDataAdapter.SelectCommand.Parameters.Add(StringDecoder.bz(-512134164), SqlDbType.Int).Value = order_id;
                 dataSet = new DataSet();
                 try
@@ -555,29 +555,29 @@ namespace Sto_Order_Sent
                 //
                 sqlDataAdapter.SelectCommand.Parameters.Clear();
                 sqlDataAdapter.Dispose();
-                foreach (DataRow sqlData2 in orderData.Tables[table_name_order_line].Rows)
+                foreach (DataRow lineRow in orderData.Tables[table_name_order_line].Rows)
                 {
                     foreach (DataRow dataRow2 in dataSet.Tables[0].Rows)
                     {
-                        if (sqlData2[StringDecoder.bz(-512154765)].ToString() == dataRow2[StringDecoder.bz(-512154876)].ToString())
+                        if (lineRow[StringDecoder.bz(-512154765)].ToString() == dataRow2[StringDecoder.bz(-512154876)].ToString())
                         {
-                            decimal line_amount = default(decimal);
-                            decimal sales_amount = default(decimal);
-                            if (!FormPlugin.NULL.Contains(sqlData2[StringDecoder.bz(-512133754)])) line_amount = Convert.ToDecimal(sqlData2[StringDecoder.bz(-512133754)]);
+                            decimal line_amount = 0;
+                            decimal sales_amount = 0;
+                            if (!FormPlugin.NULL.Contains(lineRow[StringDecoder.bz(-512133754)])) line_amount = Convert.ToDecimal(lineRow[StringDecoder.bz(-512133754)]);
                             if (!FormPlugin.NULL.Contains(dataRow2[StringDecoder.bz(-512153187)])) sales_amount = Convert.ToDecimal(dataRow2[StringDecoder.bz(-512153187)]);
-                            sqlData2[StringDecoder.bz(-512154842)] = dataRow2[StringDecoder.bz(-512154822)];
-                            sqlData2[StringDecoder.bz(-512154684)] = dataRow2[StringDecoder.bz(-512154684)];
-                            sqlData2[StringDecoder.bz(-512154671)] = dataRow2[StringDecoder.bz(-512154671)];
-                            sqlData2[StringDecoder.bz(-512154655)] = dataRow2[StringDecoder.bz(-512154655)];
-                            sqlData2[StringDecoder.bz(-512153187)] = dataRow2[StringDecoder.bz(-512153187)];
-                            sqlData2[StringDecoder.bz(-512152434)] = line_amount - sales_amount;
+                            lineRow[StringDecoder.bz(-512154842)] = dataRow2[StringDecoder.bz(-512154822)];
+                            lineRow[StringDecoder.bz(-512154684)] = dataRow2[StringDecoder.bz(-512154684)];
+                            lineRow[StringDecoder.bz(-512154671)] = dataRow2[StringDecoder.bz(-512154671)];
+                            lineRow[StringDecoder.bz(-512154655)] = dataRow2[StringDecoder.bz(-512154655)];
+                            lineRow[StringDecoder.bz(-512153187)] = dataRow2[StringDecoder.bz(-512153187)];
+                            lineRow[StringDecoder.bz(-512152434)] = line_amount - sales_amount;
                             dataRow2[StringDecoder.bz(-512154639)] = true;
                         }
                     }
                 }
                 foreach (DataRow dataRow2 in dataSet.Tables[0].Select(StringDecoder.bz(-512154752)))
                 {
-                    decimal sales_amount = default(decimal);
+                    decimal sales_amount = 0;
                     if (!FormPlugin.NULL.Contains(dataRow2[StringDecoder.bz(-512153187)])) sales_amount = Convert.ToDecimal(dataRow2[StringDecoder.bz(-512153187)]);
                     dataRow = orderData.Tables[table_name_order_line].NewRow();
                     dataRow[StringDecoder.bz(-512154765)] = dataRow2[StringDecoder.bz(-512154876)];
@@ -636,14 +636,14 @@ namespace Sto_Order_Sent
 
         private bool SaveSeller()
         {
-            string text11 = string.Empty;
+            string text = string.Empty;
             if (baraa_birjuulegch_dialog._choosed_id == -1)
             {
-                text11 += StringDecoder.bz(-512155525);
+                text += StringDecoder.bz(-512155525);
             }
-            if (text11 != string.Empty)
+            if (text != string.Empty)
             {
-                FormPlugin.SetOrShowErrMsg(text11);
+                FormPlugin.SetOrShowErrMsg(text);
                 return false;
             }
             //
@@ -672,12 +672,12 @@ namespace Sto_Order_Sent
 
         private void btnCancelReceive_Click(object sender, EventArgs e)
         {
-            int num = -1;
+            int linked_id = -1;
             if (orderData.Tables[table_name_orders].Rows.Count > 0 && !FormPlugin.NULL.Contains(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512153345)]))
             {
-                num = Convert.ToInt32(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512153345)]);
+                linked_id = Convert.ToInt32(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512153345)]);
             }
-            if (num == -1)
+            if (linked_id == -1)
             {
                 MessageBox.Show(StringDecoder.bz(-512155142));
                 return;
@@ -695,16 +695,16 @@ namespace Sto_Order_Sent
             FNoteMoving fNoteMoving;
             MovingNoteContext context = new MovingNoteContext();
             context.owner = this;
-            int left_partner_id = -1;
-            string ci_status_code = string.Empty;
+            int buyer_partner_id = -1;
+            string order_status_code = string.Empty;
             bool is_returned = false;
             if (orderData.Tables[table_name_orders].Rows.Count > 0 && !FormPlugin.NULL.Contains(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512155217)]))
             {
-                left_partner_id = Convert.ToInt32(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512155217)]);
-                ci_status_code = orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512152675)].ToString();
+                buyer_partner_id = Convert.ToInt32(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512155217)]);
+                order_status_code = orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512152675)].ToString();
                 is_returned = Convert.ToBoolean(orderData.Tables[table_name_orders].Rows[0][StringDecoder.bz(-512156090)]);
             }
-            if (left_partner_id == -1 || ci_status_code == string.Empty || ci_status_code == StringDecoder.bz(-512153447))
+            if (buyer_partner_id == -1 || order_status_code == string.Empty || order_status_code == StringDecoder.bz(-512153447))
             {
                 FormPlugin.SetOrShowErrMsg(StringDecoder.bz(-512156064));
                 return;
@@ -882,31 +882,31 @@ namespace Sto_Order_Sent
 
         private void btnMoveLines_Click(object sender, EventArgs e)
         {
-            string array = string.Empty;
+            string full_id_buyer = string.Empty;
             try
             {
-                array = gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154842)].ToString();
+                full_id_buyer = gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154842)].ToString();
             }
             catch
             {
                 return;
             }
 
-            if (array == string.Empty)
+            if (full_id_buyer == string.Empty)
             {
                 MessageBox.Show(StringDecoder.bz(-512157654));
                 return;
             }
-            string array2 = string.Empty;
+            string full_id_seller = string.Empty;
             try
             {
-                array2 = gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154765)].ToString();
+                full_id_seller = gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154765)].ToString();
             }
             catch
             {
                 return;
             }
-            if (array2 == string.Empty)
+            if (full_id_seller == string.Empty)
             {
                 MessageBox.Show(StringDecoder.bz(-512157539));
                 return;
@@ -918,15 +918,15 @@ namespace Sto_Order_Sent
             }
             FStoMoveLines fStoMoveLines = new FStoMoveLines
             {
-                Conn = base.Conn,
+                Conn = Conn,
                 order_id = order_id,
                 order_code = txbOrderCode.EditValue.ToString(),
                 seller_id_on_buyer = baraa_birjuulegch_dialog._choosed_id,
                 to_warehouse_id = warehouse_id,
-                full_id_buyer = array,
-                full_id_seller = array2,
+                full_id_buyer = full_id_buyer,
+                full_id_seller = full_id_seller,
                 date_pos_move = Convert.ToDateTime(gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154671)]),
-                isEditable = base.isEditable
+                isEditable = isEditable
             };
             fStoMoveLines.tbPartnerName.EditValue = baraa_birjuulegch_dialog.Text;
             fStoMoveLines.tbCode.EditValue = txbOrderCode.EditValue;
@@ -943,14 +943,14 @@ namespace Sto_Order_Sent
 
         private void btnBrowseSales_Click(object sender, EventArgs e)
         {
-            string get_order_status_code = string.Empty;
+            string full_id_buyer = string.Empty;
             try
             {
-                get_order_status_code = gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154842)].ToString();
+                full_id_buyer = gvOrderLine.GetFocusedDataRow()[StringDecoder.bz(-512154842)].ToString();
             }
             catch { return; }
-            object[] array = new object[1] { get_order_status_code };
-            FormPlugin.ShowModule(StringDecoder.bz(-512157282), array);
+            object[] param = { full_id_buyer };
+            FormPlugin.ShowModule(StringDecoder.bz(-512157282), param);
         }
 
         void miMoveLines_Click(object sender, EventArgs e)
