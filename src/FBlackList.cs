@@ -339,10 +339,10 @@ namespace Sto_Order_Sent
 		private void showlist()
 		{
 			webapi_add_sql_param( "@Query_Com_RegNo", "NVarChar", 50 ).value = com_regno;
-			var len = webapi_dbres_fill( tmpds, "dbo.sto_blacklist__list", "SELECT", F_MT, "vw_ERP" );
-			if ( !len.is_succeeded )
+			var result = webapi_dbres_fill( tmpds, "dbo.sto_blacklist__list", "SELECT", F_MT, "vw_ERP" );
+			if ( !result.is_succeeded )
 			{
-				if ( len.msg != string.Empty ) SetOrShowErrMsg( len.msg );
+				if ( result.msg != string.Empty ) SetOrShowErrMsg( result.msg );
 				return;
 			}
 		}

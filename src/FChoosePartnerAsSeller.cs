@@ -19,7 +19,7 @@ namespace Sto_Order_Sent
         {
             InitializeComponent();
         }
-        private void CancelButton_Click()
+        private void btnEdit_topmost()
         {
             TopMost = false;
         }
@@ -38,7 +38,7 @@ namespace Sto_Order_Sent
             btnEdit._moduleName = "TS_SELLER";
             btnEdit._sSQL = "select client_id, cast(client_id as varchar(200))+', '+name as client_name from clients where client_status = 0 and client_id not in (select seller_id from sto_order where client_id = " + order_id.ToString() + ")OrDER BY client_name asc";
             btnEdit._sViewValue = "client_name";
-            btnEdit._topmost += CancelButton_Click;
+            btnEdit._topmost += btnEdit_topmost;
 
             if (choosed_partner_id > -1)
             {

@@ -72,11 +72,11 @@ namespace Sto_Order_Sent
 
             if (e.Column.FieldName == "check_sel")
             {
-                Boolean isTechMessage = false;
+                Boolean isChecked = false;
                 if (!NULL.Contains(e.Value))
-                    isTechMessage = Convert.ToBoolean(e.Value);
+                    isChecked = Convert.ToBoolean(e.Value);
                 
-                if (isTechMessage)
+                if (isChecked)
                     for (int i = 0; i < gvSupplies.RowCount; i++)
                         if (i != e.RowHandle)
                         {

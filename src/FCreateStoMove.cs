@@ -274,7 +274,7 @@ namespace Sto_Order_Sent
                         dr["_product_id"] = dr2["product_group_id"];
 
                         decimal _qty = 0;
-                        decimal _unit_price = 0;
+                        decimal _factor = 0;
                         decimal _qty_remain = 0;
 
                         if (!PluginInterface.FormPlugin.NULL.Contains(drf[0]["quantity"]))
@@ -283,24 +283,24 @@ namespace Sto_Order_Sent
                         }
                         if (!PluginInterface.FormPlugin.NULL.Contains(dr2["factor"]))
                         {
-                            _unit_price = System.Convert.ToDecimal(dr2["factor"]);
+                            _factor = System.Convert.ToDecimal(dr2["factor"]);
                         }
                         if (!PluginInterface.FormPlugin.NULL.Contains(dr["order_quantity"]))
                         {
                             _qty_remain = System.Convert.ToDecimal(dr["order_quantity"]);
                         }
 
-                        dr["factor"] = _unit_price;
-                        if (_unit_price != 0)
+                        dr["factor"] = _factor;
+                        if (_factor != 0)
                         {
-                            dr["qty"] = _qty_remain / _unit_price;
+                            dr["qty"] = _qty_remain / _factor;
                         }
                         dr["quantity"] = _qty;
-                        dr["factor_qty"] = _qty * _unit_price;
-                        dr["factor_qty_remain"] = _qty * _unit_price - _qty_remain;
-                        if (_qty * _unit_price != 0)
+                        dr["factor_qty"] = _qty * _factor;
+                        dr["factor_qty_remain"] = _qty * _factor - _qty_remain;
+                        if (_qty * _factor != 0)
                         {
-                            dr["factor_per_remain"] = ((_qty * _unit_price - _qty_remain) / (_qty * _unit_price)) * 100;
+                            dr["factor_per_remain"] = ((_qty * _factor - _qty_remain) / (_qty * _factor)) * 100;
                         }
                     }
                 }
@@ -342,7 +342,7 @@ namespace Sto_Order_Sent
                     if (drf.Length > 0)
                     {
                         decimal _qty2 = 0;
-                        decimal _unit_price2 = 0;
+                        decimal _factor2 = 0;
                         decimal _qty_remain2 = 0;
 
                         if (!PluginInterface.FormPlugin.NULL.Contains(drf[0]["quantity"]))
@@ -351,7 +351,7 @@ namespace Sto_Order_Sent
                         }
                         if (!PluginInterface.FormPlugin.NULL.Contains(dr["factor"]))
                         {
-                            _unit_price2 = System.Convert.ToDecimal(dr["factor"]);
+                            _factor2 = System.Convert.ToDecimal(dr["factor"]);
                         }
                         if (!PluginInterface.FormPlugin.NULL.Contains(dr["order_quantity"]))
                         {
@@ -359,11 +359,11 @@ namespace Sto_Order_Sent
                         }
 
                         dr["quantity"] = _qty2;
-                        dr["factor_qty"] = _qty2 * _unit_price2;
-                        dr["factor_qty_remain"] = _qty2 * _unit_price2 - _qty_remain2;
-                        if (_qty2 * _unit_price2 != 0)
+                        dr["factor_qty"] = _qty2 * _factor2;
+                        dr["factor_qty_remain"] = _qty2 * _factor2 - _qty_remain2;
+                        if (_qty2 * _factor2 != 0)
                         {
-                            dr["factor_per_remain"] = ((_qty2 * _unit_price2 - _qty_remain2) / (_qty2 * _unit_price2)) * 100;
+                            dr["factor_per_remain"] = ((_qty2 * _factor2 - _qty_remain2) / (_qty2 * _factor2)) * 100;
                         }
                     }
                 }
@@ -390,31 +390,31 @@ namespace Sto_Order_Sent
                 DataRow[] drs = ds.Tables[this._tbl_product].Select("[product_id]=" + e.Value.ToString());
                 if (drs.Length > 0)
                 {
-                    decimal product_price = 0;
+                    decimal quantity = 0;
                     decimal factor = 0;
-                    decimal product_price_remain = 0;
+                    decimal order_quantity = 0;
                     if (!PluginInterface.FormPlugin.NULL.Contains(view.GetRowCellValue(e.RowHandle, "factor")))
                     {
                         factor = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "factor"));
                     }
                     if (!PluginInterface.FormPlugin.NULL.Contains(drs[0]["quantity"]))
                     {
-                        product_price = Convert.ToDecimal(drs[0]["quantity"]);
+                        quantity = Convert.ToDecimal(drs[0]["quantity"]);
                     }
                     if (!PluginInterface.FormPlugin.NULL.Contains(view.GetRowCellValue(e.RowHandle, "order_quantity")))
                     {
-                        product_price_remain = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "order_quantity"));
+                        order_quantity = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "order_quantity"));
                     }
                     disableEvent = false;
                     view.SetRowCellValue(e.RowHandle, "_product_id", drs[0]["product_group_id"]);
-                    view.SetRowCellValue(e.RowHandle, "quantity", product_price);
+                    view.SetRowCellValue(e.RowHandle, "quantity", quantity);
 
-                    view.SetRowCellValue(e.RowHandle, "factor_qty", (factor * product_price));
-                    view.SetRowCellValue(e.RowHandle, "factor_qty_remain", (factor * product_price - product_price_remain));
+                    view.SetRowCellValue(e.RowHandle, "factor_qty", (factor * quantity));
+                    view.SetRowCellValue(e.RowHandle, "factor_qty_remain", (factor * quantity - order_quantity));
 
-                    if (factor * product_price != 0)
+                    if (factor * quantity != 0)
                     {
-                        view.SetRowCellValue(e.RowHandle, "factor_per_remain", ((factor * product_price - product_price_remain) / (factor * product_price)) * 100);
+                        view.SetRowCellValue(e.RowHandle, "factor_per_remain", ((factor * quantity - order_quantity) / (factor * quantity)) * 100);
                     }
                     else
                     {
@@ -433,31 +433,31 @@ namespace Sto_Order_Sent
                 DataRow[] drs = ds.Tables[this._tbl_product_unit].Select("[product_group_id]=" + e.Value.ToString());
                 if (drs.Length > 0)
                 {
-                    decimal product_price = 0;
+                    decimal quantity = 0;
                     decimal factor = 0;
-                    decimal product_price_remain = 0;
+                    decimal order_quantity = 0;
                     if (!PluginInterface.FormPlugin.NULL.Contains(view.GetRowCellValue(e.RowHandle, "factor")))
                     {
                         factor = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "factor"));
                     }
                     if (!PluginInterface.FormPlugin.NULL.Contains(drs[0]["quantity"]))
                     {
-                        product_price = Convert.ToDecimal(drs[0]["quantity"]);
+                        quantity = Convert.ToDecimal(drs[0]["quantity"]);
                     }
                     if (!PluginInterface.FormPlugin.NULL.Contains(view.GetRowCellValue(e.RowHandle, "order_quantity")))
                     {
-                        product_price_remain = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "order_quantity"));
+                        order_quantity = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, "order_quantity"));
                     }
                     disableEvent = false;
                     view.SetRowCellValue(e.RowHandle, "product_group_id", drs[0]["product_id"]);
-                    view.SetRowCellValue(e.RowHandle, "quantity", product_price);
+                    view.SetRowCellValue(e.RowHandle, "quantity", quantity);
 
-                    view.SetRowCellValue(e.RowHandle, "factor_qty", (factor * product_price));
-                    view.SetRowCellValue(e.RowHandle, "factor_qty_remain", (factor * product_price - product_price_remain));
+                    view.SetRowCellValue(e.RowHandle, "factor_qty", (factor * quantity));
+                    view.SetRowCellValue(e.RowHandle, "factor_qty_remain", (factor * quantity - order_quantity));
 
-                    if (factor * product_price != 0)
+                    if (factor * quantity != 0)
                     {
-                        view.SetRowCellValue(e.RowHandle, "factor_per_remain", ((factor * product_price - product_price_remain) / (factor * product_price)) * 100);
+                        view.SetRowCellValue(e.RowHandle, "factor_per_remain", ((factor * quantity - order_quantity) / (factor * quantity)) * 100);
                     }
                     else
                     {
