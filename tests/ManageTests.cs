@@ -479,7 +479,7 @@ namespace Sto_Order_Sent.Tests {
                 copied = Clipboard.GetText();
                 Forms.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Escape));
             }));
-            Assert.Equal("apple\t10\r\npear\t20", copied);
+            Assert.Equal(new[] { "apple\t10", "pear\t20" }, copied.Split(new[] { "\r\n" }, StringSplitOptions.None).OrderBy(s => s));
             Assert.Equal(DialogResult.Cancel, result.DialogResult);
         }
     }

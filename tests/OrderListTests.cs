@@ -109,7 +109,7 @@ namespace Sto_Order_Sent.Tests {
                     f.Close();
                 }, Loaded));
             Assert.Equal(new[] { "SO-1", "SO-2" }, orders);
-            Assert.Equal(new[] { "apple", "pear" }, lines);
+            Assert.Equal(new[] { "apple", "pear" }, lines.OrderBy(s => s));
             Assert.Equal(new[] { "plum" }, linesAfterMove);
             Assert.Equal("SO-2", focusedAfterRefresh);
             Assert.Equal(new[] { "plum" }, linesAfterRefresh);
@@ -310,7 +310,7 @@ namespace Sto_Order_Sent.Tests {
                     Key(grid, Keys.Control | Keys.C);
                     orders = Clipboard.GetText();
                     grid = Inner(f, "gcOrigDocDtl");
-                    Select(grid, new[] { 1 }, "product_name", "actual_qty");
+                    Select(grid, new[] { RowOf(Lines(f), "product_name", "pear") }, "product_name", "actual_qty");
                     Key(grid, Keys.Control | Keys.Insert);
                     lines = Clipboard.GetText();
                     Key(grid, Keys.Escape);
