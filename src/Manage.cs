@@ -368,7 +368,7 @@ namespace Sto_Order_Sent
         private void Manage_Shown(object sender, EventArgs e)
         {
             FormPlugin.ShowLoading(new FLoadingForm.TheProcess(LoadMovings));
-            if (orderData.Tables.IndexOf(table_name_orders) < 0)
+            if (orderData.Tables.IndexOf(table_name_orders) < 0 || orderData.Tables[table_name_orders].Rows.Count == 0)
             {
                 DialogResult = DialogResult.Cancel;
                 return;

@@ -240,6 +240,15 @@ namespace Sto_Order_Sent.Tests {
             Assert.Equal(300 - spent, balance);
         }
 
+        [Fact]
+        public void J13_unknown_order_id_shows_not_found_and_cancels() {
+            FormPlugin result = null;
+            Ui.Run(() => result = FormPlugin.ShowModule("Manage", new object[] { 999 }), Ui.Message());
+            Assert.Equal("999：未找到该送货单。", Ui.Messages.Single());
+            Assert.Equal(DialogResult.Cancel, result.DialogResult);
+            Assert.Equal(new object[] { -1, false }, result.resultList);
+        }
+
         // ---- J14 save seller ----
 
         [Fact]
